@@ -22,6 +22,7 @@ public class TimeController : MonoBehaviour {
 		checkIt = false;
 		isTimeOver = false;
 		isGamePaused = false;
+		Time.timeScale = 1;
 	}	
 	void Update () {
 		ray = cam.ScreenPointToRay(Input.mousePosition);

@@ -25,6 +25,8 @@ public class resumescript : MonoBehaviour {
 					showdialog.SetActive(false);
 					pausebutton.SetActive(true);
 					target.SetActive(true);
+					Time.timeScale = 1;
+					TimeController.isGamePaused = false;
 				}
 				
 			}
