@@ -130,16 +130,23 @@ public class JobTests {
 		Assert.Equal(-10 * System.Math.Sin(System.Math.PI / 18), cam.position.x, 3);
 		Assert.Equal(4, cam.position.y, 3);
 		Assert.Equal(-30 - 10 * System.Math.Cos(System.Math.PI / 18), cam.position.z, 3);
+		// Twenty seconds on, a new target puts the camera no more than 13 above it.
+		for (int i = 0; i < 1200; i++) Host.Frame();
+		SmoothFollowimran follow = cam.gameObject.GetComponent<SmoothFollowimran>();
+		follow.SetTarget(follow.target);
+		Host.Frame(1);
+		Assert.Equal(15, cam.position.y, 3);
 	}
 
 	[Fact]
-	public void TouchDragDrawsTowardTheDelta() {
+	public void TouchDragDrawsAlongTheDrag() {
 		Host.Reset();
 		GameObject dragged = new GameObject("dragged");
 		dragged.AddComponent<NewBehaviourScript1>();
+		dragged.transform.position = new Vector3(100, 50, 5);
 		Input.touches.Add(new Touch { phase = TouchPhase.Moved, deltaPosition = new Vector2(60, 30) });
 		Host.Frame(0.5f);
-		Assert.Equal(new Vector3(30, 15, 0), dragged.transform.position);
+		Assert.Equal(new Vector3(130, 65, 5), dragged.transform.position);
 	}
 
 	[Fact]

@@ -12,10 +12,10 @@ public class NewBehaviourScript1 : MonoBehaviour
 			{
 				touchDeltaPosition = Input.GetTouch(0).deltaPosition;
 				
-				touchPosition.Set(touchDeltaPosition.x, touchDeltaPosition.y, 0);
+				touchPosition.Set(transform.position.x + touchDeltaPosition.x, transform.position.y + touchDeltaPosition.y, transform.position.z);
 				
-				// The goal point is the touch's movement delta for this frame; each frame closes
-				// deltaTime times speed of the gap.
+				// The goal point is the object moved by the touch's delta for this frame; each frame
+				// closes deltaTime times speed of the gap.
 				transform.position = Vector3.Lerp(transform.position, touchPosition, Time.deltaTime * speed);
 			}
 		}

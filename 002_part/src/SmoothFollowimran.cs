@@ -55,6 +55,7 @@ public class SmoothFollowimran : MonoBehaviour {
 		if (PlayerPrefs.GetInt("showCount") == 1) 
 		{	
 			this.height = this.height + 0.01f;
+			if (!(this.height <= 13f)) this.height = 13f;
 			#region
 			int ii;
 			ii = (int)(default(int));
