@@ -35,12 +35,12 @@ public class SmoothFollowimran : MonoBehaviour {
 	}
 	
 	public virtual void  Start () {
-		platform = ((int)(Application.platform));
+		platform = (int)Application.platform;
 		// Rects are laid out for an 800x480 screen and scaled to the real one; getX(400) on a
 		// 1600-pixel-wide screen gives 800.
-		rect1 = new Rect(this.getX((float)(0)), this.getY((float)(150)), this.getX((float)(375)), this.getY((float)(380)));
-		rect2 = new Rect(this.getX((float)(570)), this.getY((float)(340)), this.getX((float)(260)), this.getY((float)(140)));
-		rect3 = new Rect(this.getX((float)(680)), this.getY((float)(200)), this.getX((float)(120)), this.getY((float)(160)));
+		rect1 = new Rect(this.getX(0), this.getY(150), this.getX(375), this.getY(380));
+		rect2 = new Rect(this.getX(570), this.getY(340), this.getX(260), this.getY(140));
+		rect3 = new Rect(this.getX(680), this.getY(200), this.getX(120), this.getY(160));
 	}
 	
 	public virtual void  SetTarget (Transform obj ) {
@@ -56,17 +56,7 @@ public class SmoothFollowimran : MonoBehaviour {
 		{	
 			this.height = this.height + 0.01f;
 			if (!(this.height <= 13f)) this.height = 13f;
-			#region
-			int ii;
-			ii = (int)(default(int));
-			int jj;
-			jj = (int)(default(int));
-			int yy;
-			yy = (int)(default(int));
-			int xx;
-			xx = (int)(default(int));
-			int kk;
-			if (this.platform == 0 || this.platform == 7) 
+			if (this.platform == (int)RuntimePlatform.OSXEditor || this.platform == (int)RuntimePlatform.WindowsEditor) 
 			{
 				// Control rects are in GUI coordinates with the origin at top-left, so the mouse y
 				// is flipped before the test; a press inside any rect moves nothing.
@@ -79,16 +69,16 @@ public class SmoothFollowimran : MonoBehaviour {
 					}
 					if (Input.GetMouseButton(0)) 
 					{
-						ii = (int)this.touch1.x;
-						jj = (int)Input.mousePosition.x;
-						xx = (int)this.touch2.y;
-						yy = (int)Input.mousePosition.y;
+						int previousX = (int)this.touch1.x;
+						int currentX = (int)Input.mousePosition.x;
+						int previousY = (int)this.touch2.y;
+						int currentY = (int)Input.mousePosition.y;
 						// Half the horizontal pixel delta becomes degrees of yaw, truncated; a
 						// 5-pixel move turns 2 degrees.
-						this.angle_offsetX = this.angle_offsetX + (int)((jj - ii) / 2);
+						this.angle_offsetX = this.angle_offsetX + (currentX - previousX) / 2;
 						// Every 20 pixels of vertical drag moves the height offset 1 unit, kept
 						// within 0 to 13.
-						this.height_offsetY = this.height_offsetY - (yy - xx) / 20f;
+						this.height_offsetY = this.height_offsetY - (currentY - previousY) / 20f;
 						if (!(this.height_offsetY >= 0)) this.height_offsetY = 0;
 						if (!(this.height_offsetY <= 13f)) this.height_offsetY = 13f;
 						// Faster damping while dragging so the camera keeps up; release drops it
@@ -109,31 +99,29 @@ public class SmoothFollowimran : MonoBehaviour {
 			}
 			else 
 			{
-				kk = (int)0;
 				// Runs only while exactly one finger is on the screen, so multi-touch is ignored.
-				for (; kk < Input.touchCount && Input.touchCount == 1; kk++) 
+				for (int i = 0; i < Input.touchCount && Input.touchCount == 1; i++) 
 				{
-					Touch touch;
-					touch = Input.GetTouch((int)kk);
+					Touch touch = Input.GetTouch(i);
 					if (!this.rect1.Contains(new Vector2(touch.position.x, Screen.height - touch.position.y))) if (!this.rect2.Contains(new Vector2(touch.position.x, Screen.height - touch.position.y))) if (!this.rect3.Contains(new Vector2(touch.position.x, Screen.height - touch.position.y))) 
 					{
 						if (touch.phase == TouchPhase.Began) 
 						{
-							this.touch1 = (Vector3)touch.position;
-							this.touch2 = (Vector3)touch.position;
+							this.touch1 = touch.position;
+							this.touch2 = touch.position;
 						}
-						if (touch.phase == TouchPhase.Moved || touch.phase == TouchPhase.Moved) 
+						if (touch.phase == TouchPhase.Moved) 
 						{
-							ii = (int)this.touch1.x;
-							jj = (int)Input.mousePosition.x;
-							xx = (int)this.touch2.y;
-							yy = (int)Input.mousePosition.y;
-							this.angle_offsetX = this.angle_offsetX + (int)((jj - ii) / 2);
-							this.height_offsetY = this.height_offsetY + (yy - xx) / 20f;
+							int previousX = (int)this.touch1.x;
+							int currentX = (int)Input.mousePosition.x;
+							int previousY = (int)this.touch2.y;
+							int currentY = (int)Input.mousePosition.y;
+							this.angle_offsetX = this.angle_offsetX + (currentX - previousX) / 2;
+							this.height_offsetY = this.height_offsetY + (currentY - previousY) / 20f;
 							if (!(this.height_offsetY >= 0)) this.height_offsetY = 0;
 							if (!(this.height_offsetY <= 13f)) this.height_offsetY = 13f;
-							this.touch1 = (Vector3)touch.position;
-							this.touch2 = (Vector3)touch.position;
+							this.touch1 = touch.position;
+							this.touch2 = touch.position;
 							this.rotationDamping = 6;
 							this.heightDamping = 6;
 						}
@@ -145,7 +133,6 @@ public class SmoothFollowimran : MonoBehaviour {
 					}
 				}
 			}
-			#endregion
 			
 		
 		}
@@ -170,8 +157,7 @@ public class SmoothFollowimran : MonoBehaviour {
 			this.transform.position = this.target.position;
 			this.transform.position = this.transform.position - this.currentRotation * Vector3.forward * this.distance;
 			{
-				Vector3 position;
-				position = this.transform.position;
+				Vector3 position = this.transform.position;
 				position.y = this.currentHeight;
 				this.transform.position = position;
 			}
@@ -189,8 +175,6 @@ public class SmoothFollowimran : MonoBehaviour {
 	public virtual float getY ( float valY  ){
 		float ay = valY / 480 * 100;
 		return ay / 100 * Screen.height;
-	}
-	public virtual void  Main () {
 	}
 	
 }

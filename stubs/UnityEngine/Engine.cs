@@ -6,8 +6,7 @@ using System.Collections.Generic;
 namespace UnityEngine {
 	public enum KeyCode { Escape }
 	public enum TouchPhase { Began, Moved, Ended }
-	// 0 and 7 are the desktop platforms that SmoothFollowimran drives with the mouse.
-	public enum RuntimePlatform { WindowsEditor = 7, IPhonePlayer = 8, Android = 11 }
+	public enum RuntimePlatform { OSXEditor = 0, WindowsEditor = 7, IPhonePlayer = 8, Android = 11 }
 
 	public struct Touch {
 		public TouchPhase phase;
