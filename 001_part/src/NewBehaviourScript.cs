@@ -54,11 +54,11 @@ public class NewBehaviourScript : MonoBehaviour {
 		// the same target twice.
 		gobject.GetComponent<BoxCollider>().enabled = false;
 		yield return new WaitForSeconds(0.5f);
-		GameObject temp = gobject.transform.parent.gameObject;
-		temp.GetComponent<Animation>().Play("Take 001");
+		GameObject parent = gobject.transform.parent.gameObject;
+		parent.GetComponent<Animation>().Play("Take 001");
 		gobject.GetComponent<BoxCollider>().enabled = false;
 		yield return new WaitForSeconds(1f);
-		temp.SetActive(false);
+		parent.SetActive(false);
 		// Completion needs two fewer hits than the scene index: scene 5 finishes on the third hit
 		// and stores LevelOpen 4.
 		if(Application.loadedLevel==(myhitcount+2)) {

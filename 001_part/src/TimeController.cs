@@ -47,7 +47,7 @@ public class TimeController : MonoBehaviour {
 		}
 		// Shows whole seconds left over the level's total, e.g. "87/120"; the cast truncates
 		// toward zero.
-		timeTM.text = (((int)timeToCompleteLevel)).ToString()+"/"+timeToCompleteLevels[Application.loadedLevel].ToString();
+		timeTM.text = ((int)timeToCompleteLevel).ToString()+"/"+timeToCompleteLevels[Application.loadedLevel].ToString();
 	}
 	IEnumerator Delay(float t) {
 		yield return new WaitForSeconds(t);
